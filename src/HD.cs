@@ -16,7 +16,7 @@ public class HD : MonoBehaviour {
 	/// </summary>
 	public bool DeviceHD;
 
-	void Avake(){
+	void Awake(){
 
 		if(!created) {
 
