@@ -14,17 +14,8 @@ namespace GoogleMobileAds.Api
 {
     public class AdSize
     {
-        public static readonly AdSize Banner = new AdSize(320, 50);
-
-        public AdSize(int width, int height)
-        {
-            Width = width;
-            Height = height;
-        }
-
-        public int Width { get; }
-
-        public int Height { get; }
+        // No ad is drawn here, so a size is only the value that CreateBannerView is handed.
+        public static readonly AdSize Banner = new AdSize();
     }
 
     public class AdRequest
