@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Runtime.InteropServices;
 using GoogleMobileAds.Api;
 using GoogleMobileAds.iOS;
 using UnityEngine;
@@ -11,7 +10,7 @@ using Xunit;
 public class GameTests {
 
 	public GameTests() {
-		Application.LoadLevel(0);
+		Application.loadedLevel = 0;
 		Engine.objects.Clear();
 		Application.targetFrameRate = -1;
 		Screen.sleepTimeout = -2;
@@ -125,20 +124,16 @@ public class GameTests {
 		Assert.Equal(deviceHD, Engine.objects.Exists(gameObject => gameObject.name == "High(Clone)"));
 	}
 
-	static NativeRequest Native(AdRequest request) {
-		return (NativeRequest)GCHandle.FromIntPtr(Utils.BuildAdRequest(request)).Target;
-	}
-
 	[Fact]
 	public void BuildAdRequestPassesEveryFieldAndSkipsNulls() {
-		NativeRequest full = Native(new AdRequest {
+		NativeRequest full = Externs.Get(Utils.BuildAdRequest(new AdRequest {
 			Keywords = { "coaster" },
 			TestDevices = { "phone" },
 			Birthday = new DateTime(1990, 5, 3),
 			Gender = Gender.Female,
 			TagForChildDirectedTreatment = true,
 			Extras = { { "color", "red" } }
-		});
+		}));
 		Assert.Equal(new[] { "coaster" }, full.Keywords);
 		Assert.Equal(new[] { "phone" }, full.TestDevices);
 		Assert.Equal(new DateTime(1990, 5, 3), full.Birthday);
@@ -146,7 +141,7 @@ public class GameTests {
 		Assert.True(full.ChildDirectedTreatment);
 		Assert.Equal("red", full.Extras["color"]);
 
-		NativeRequest empty = Native(new AdRequest());
+		NativeRequest empty = Externs.Get(Utils.BuildAdRequest(new AdRequest()));
 		Assert.Null(empty.Birthday);
 		Assert.Null(empty.Gender);
 		Assert.Null(empty.ChildDirectedTreatment);

@@ -149,7 +149,7 @@ namespace GoogleMobileAds.iOS
 
     internal class Externs
     {
-        private static NativeRequest Get(IntPtr request)
+        internal static NativeRequest Get(IntPtr request)
         {
             return (NativeRequest)GCHandle.FromIntPtr(request).Target;
         }
