@@ -12,7 +12,7 @@ public class fps : MonoBehaviour {
 		// HD.Instance must already be set and DeviceHD decided when this runs.
 		if (HD.Instance.DeviceHD) {
 			
-			GameObject quadNULLs = Instantiate(Resources.Load("High") , new Vector3(0 , 0 , 0) , Quaternion.identity) as GameObject;
+			Instantiate(Resources.Load("High") , new Vector3(0 , 0 , 0) , Quaternion.identity);
 			QualitySettings.SetQualityLevel(3 , true);
 			
 		}
