@@ -6,13 +6,12 @@ public class fps : MonoBehaviour {
 	void Start () {
 
 		Application.targetFrameRate = 30;
-		// -1 is SleepTimeout.NeverSleep, which keeps the screen on during the ride.
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
 		// HD.Instance must already be set and DeviceHD decided when this runs.
 		if (HD.Instance.DeviceHD) {
 			
-			Instantiate(Resources.Load("High") , new Vector3(0 , 0 , 0) , Quaternion.identity);
+			Instantiate(Resources.Load("High") , Vector3.zero , Quaternion.identity);
 			QualitySettings.SetQualityLevel(3 , true);
 			
 		}

@@ -119,7 +119,7 @@ public class GameTests {
 		Program.Press("WoodenNoc");
 		Program.Press("WoodenPlayNoc");
 		Assert.Equal(30, Application.targetFrameRate);
-		Assert.Equal(-1, Screen.sleepTimeout);
+		Assert.Equal(SleepTimeout.NeverSleep, Screen.sleepTimeout);
 		Assert.Equal(deviceHD ? 3 : 0, QualitySettings.GetQualityLevel());
 		Assert.Equal(deviceHD, Engine.objects.Exists(gameObject => gameObject.name == "High(Clone)"));
 	}

@@ -102,13 +102,7 @@ namespace UnityEngine {
 	}
 
 	public struct Vector3 {
-		public float x, y, z;
-
-		public Vector3(float x, float y, float z) {
-			this.x = x;
-			this.y = y;
-			this.z = z;
-		}
+		public static Vector3 zero => new Vector3();
 	}
 
 	public struct Quaternion {
@@ -132,6 +126,10 @@ namespace UnityEngine {
 
 	public static class Screen {
 		public static int sleepTimeout = -2;
+	}
+
+	public static class SleepTimeout {
+		public const int NeverSleep = -1;
 	}
 
 	public static class SystemInfo {
