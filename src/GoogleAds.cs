@@ -3,7 +3,7 @@ using GoogleMobileAds.Api;
 
 public class GoogleAds : MonoBehaviour {
 
-	static GoogleAds  instance;
+	static GoogleAds instance;
 
 	public static GoogleAds Instance {
 
